@@ -42,9 +42,9 @@ namespace RorWebInterface.Tests
 			return "http://127.0.0.1:" + port + "/";
 		}
 
-		private string GuidOfPerson(string name)
+		private JsonObject Person(string name)
 		{
-			return (string)server.Records("Personer").Single(p => (string)p["Name"] == name)["RorWebGuid"];
+			return server.Records("Personer").Single(p => (string)p["Name"] == name);
 		}
 
 		[Fact]
@@ -55,12 +55,11 @@ namespace RorWebInterface.Tests
 			JsonObject project = server.Records("Prosjekter").Single();
 			Assert.Equal((string)project["RorWebGuid"], (string)((JObject)created.d)["RorWebGuid"]);
 			Assert.Equal("Customer AS", (string)server.Records("Firmas").Single(c => (string)c["OrgNumber"] == "987654321")["Name"]);
-			Assert.Equal(GuidOfPerson("Kari Nordmann"), (string)project["ProjectCustomerContact"]);
-			Assert.Equal(GuidOfPerson("Ola Per Hansen"), (string)project["ResponsibleCompanyContact"]);
+			Assert.Equal((string)Person("Kari Nordmann")["RorWebGuid"], (string)project["ProjectCustomerContact"]);
+			Assert.Equal((string)Person("Ola Per Hansen")["RorWebGuid"], (string)project["ResponsibleCompanyContact"]);
 			Assert.Equal("New house", (string)project["DisplayName"]);
-			JsonObject person = server.Records("Personer").Single(p => (string)p["Name"] == "Ola Per Hansen");
-			Assert.Equal("Ola Per", (string)person["Firstname"]);
-			Assert.Equal("Hansen", (string)person["Lastname"]);
+			Assert.Equal("Ola Per", (string)Person("Ola Per Hansen")["Firstname"]);
+			Assert.Equal("Hansen", (string)Person("Ola Per Hansen")["Lastname"]);
 		}
 
 		[Fact]
