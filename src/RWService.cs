@@ -1,10 +1,3 @@
-using RorWebInterface.Interfaces;
-using RorWebInterface.RorWebDTOs;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using RorWebInterface.Helpers;
-using Newtonsoft.Json;
-
 namespace RorWebInterface
 {
     /// <summary>

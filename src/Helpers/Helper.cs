@@ -1,5 +1,3 @@
-using System.Net.Http;
-using System;
 using System.Text.RegularExpressions;
 
 namespace RorWebInterface.Helpers

@@ -1,7 +1,6 @@
 namespace RorWebInterface.RorWebDTOs
 {
 	using Newtonsoft.Json;
-	using RorWebInterface.Helpers;
 	using System;
 
 	public class ProjectPostDTO
